@@ -581,11 +581,11 @@ namespace sprite_editor
 				// A null sprite gives a blank white placeholder at the final thumbnail size. A
 				// real sprite is drawn at 1:1 (widthInBytes*8 by heightInPixels) and only scaled
 				// afterwards.
-				bm=new Bitmap(thumbnailImageSize.Width, thumbnailImageSize.Height ,System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+				bm=new Bitmap(thumbnailImageSize.Width, thumbnailImageSize.Height ,System.Drawing.Imaging.PixelFormat.Format32bppRgb);
 			}
 			else
 			{
-				bm=new Bitmap(sprite.widthInBytes*8, sprite.heightInPixels, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+				bm=new Bitmap(sprite.widthInBytes*8, sprite.heightInPixels, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
 			}
 
 			using (Graphics g=Graphics.FromImage(bm))
@@ -679,7 +679,8 @@ namespace sprite_editor
 			Rectangle destRect=new Rectangle(0, 0, width, height);
 			Bitmap destImage=new Bitmap(width, height);
 
-			destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+			// In-memory bitmaps can have no resolution (0 dpi), which SetResolution refuses.
+			if (image.HorizontalResolution>0) destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
 
 			using (Graphics g=Graphics.FromImage(destImage))
 			{
@@ -1984,7 +1985,7 @@ namespace sprite_editor
 
 					int framesCount;												  
 
-					if (wide.renderingPrecision==SoftwareSpriteRenderingPrecision.Sharp)
+					if (wide.renderingPrecision==SoftwareSpriteRenderingPrecision.High8Frames)
 					{
 						framesCount=8; // shift by 1							
 					}
@@ -1997,7 +1998,7 @@ namespace sprite_editor
 						framesCount=2;														
 					}
 
-					// Frames times shift covers one byte. Sharp gives 8 frames of 1 pixel;
+					// Frames times shift covers one byte. High8Frames gives 8 frames of 1 pixel;
 					// Medium4Frames gives 4 frames of 2 pixels; anything else gives 2 frames of 4
 					// pixels. In multicolour mode the shift is halved because a pixel there is two
 					// columns wide. For example, Medium4Frames in multicolour gives 4 frames
@@ -2112,7 +2113,7 @@ namespace sprite_editor
 				
 					int framesCount;
 
-					if (wide.renderingPrecision==SoftwareSpriteRenderingPrecision.Sharp)
+					if (wide.renderingPrecision==SoftwareSpriteRenderingPrecision.High8Frames)
 					{
 						framesCount=8; // shift by 1							
 					}

@@ -334,7 +334,8 @@ namespace sprite_editor
                 Rectangle destRect = new Rectangle(0, 0, zoommedWidth, zoommedHeight);
 
                 Bitmap zoomedImage = new Bitmap(zoommedWidth, zoommedHeight);
-                zoomedImage.SetResolution(imageLoaded.HorizontalResolution, imageLoaded.VerticalResolution);
+                if (imageLoaded.HorizontalResolution > 0)
+                    zoomedImage.SetResolution(imageLoaded.HorizontalResolution, imageLoaded.VerticalResolution);
 
 
                 using (Graphics g = Graphics.FromImage(zoomedImage))
