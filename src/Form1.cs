@@ -1590,7 +1590,7 @@ namespace sprite_editor
 				string exportPath=this.lbExportPath.Text;
 
 				// the default relative export path is not written to the project file, it is derived from the project file name on load
-				if (exportPath.StartsWith("."+System.IO.Path.DirectorySeparatorChar))
+				if (exportPath.StartsWith(".\\"))
 				{
 					// A path starting with ".\" is derived from the project file name, so it is
 					// saved as empty. On load it is rebuilt from the name the file then has.
@@ -4045,6 +4045,7 @@ namespace sprite_editor
 			this.moveUpToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F9;
 			this.moveUpToolStripMenuItem.Size = new System.Drawing.Size(234, 30);
 			this.moveUpToolStripMenuItem.Text = "Move Up";
+			this.moveUpToolStripMenuItem.Click += new System.EventHandler(this.moveUpToolStripMenuItem1_Click);
 			// 
 			// moveDownToolStripMenuItem
 			// 
@@ -4052,6 +4053,7 @@ namespace sprite_editor
 			this.moveDownToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F10;
 			this.moveDownToolStripMenuItem.Size = new System.Drawing.Size(234, 30);
 			this.moveDownToolStripMenuItem.Text = "Move Down";
+			this.moveDownToolStripMenuItem.Click += new System.EventHandler(this.moveDownToolStripMenuItem1_Click);
 			// 
 			// recolorSpriteToolStripMenuItem1
 			// 
