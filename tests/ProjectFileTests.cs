@@ -183,6 +183,7 @@ namespace sprite_editor.Tests
         {
             string first = Path.Combine(Path.GetTempPath(), "recent_one.spr");
             string second = Path.Combine(Path.GetTempPath(), "recent_two.spr");
+            string userList = ProjectFileSerializer.GetRegistrySetting("MRU_LIST");
             ProjectFileSerializer.SetRegistrySetting("MRU_LIST", "");
             Form1 form = Private.ShowMainWindow();
             try
@@ -204,6 +205,7 @@ namespace sprite_editor.Tests
             finally
             {
                 Private.Close(form);
+                ProjectFileSerializer.SetRegistrySetting("MRU_LIST", userList);
             }
         }
     }
