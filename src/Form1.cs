@@ -708,7 +708,7 @@ namespace sprite_editor
 		/// <summary>
 		/// Used to get the color of the pixel in multicolor mode, e.g. Multi1, Multi2 or Character, based on the bit layout in byte
 		/// </summary>
-		private PixelColor GetMultiPixelColor(int x, int y, Hashtable data)
+		internal static PixelColor GetMultiPixelColor(int x, int y, Hashtable data)
 		{
 			// In multicolour mode two adjacent columns form one pixel. The even column holds bit 0
 			// and the odd column holds bit 1, so both members of a pair resolve to the same

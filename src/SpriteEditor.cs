@@ -264,8 +264,7 @@ namespace sprite_editor
         }
 
         /// <summary>
-        /// Colour of a pixel; in multicolour the even column of a pair holds the first bit
-        /// (01 Multi 1, 10 Multi 2, 11 Character).
+        /// Colour of a pixel; in multicolour the colour of its pair, read as the thumbnails read it.
         /// </summary>
         private PixelColor GetPixelColor(int x, int y)
         {
@@ -273,14 +272,7 @@ namespace sprite_editor
             {
                 return IsPixelSet(x, y) ? PixelColor.Foreground : PixelColor.Background;
             }
-            x = x & ~1;
-            bool bit0 = IsPixelSet(x, y);
-            bool bit1 = IsPixelSet(x + 1, y);
-            if (bit0)
-            {
-                return bit1 ? PixelColor.Foreground : PixelColor.Multi2;
-            }
-            return bit1 ? PixelColor.Multi1 : PixelColor.Background;
+            return Form1.GetMultiPixelColor(x, y, sprite.data);
         }
 
         /// <summary>

@@ -182,7 +182,7 @@ namespace sprite_editor
 
         /// <summary>
         /// Draws the sprite in its own colours, each pixel a square as large as fits the preview
-        /// box. Multicolour pairs read their bits as 01 Multi1, 10 Multi2, 11 Character.
+        /// box; multicolour pairs are read as the thumbnails read them.
         /// </summary>
         private Bitmap CreatePreviewImage(Sprite sprite)
         {
@@ -196,17 +196,10 @@ namespace sprite_editor
                 {
                     for (int x = 0; x < width; x += step)
                     {
-                        bool bit0 = (string)sprite.data[x.ToString() + "," + y.ToString()] == "1";
-                        Color color = bit0 ? sprite.characterColor : sprite.backgroundColor;
-                        if (sprite.multicolorMode)
-                        {
-                            bool bit1 = (string)sprite.data[(x + 1).ToString() + "," + y.ToString()] == "1";
-                            if (bit0 && !bit1)
-                                color = sprite.multi2Color;
-                            else if (!bit0 && bit1)
-                                color = sprite.multi1Color;
-                        }
-                        using (SolidBrush brush = new SolidBrush(color))
+                        PixelColor pixelColor = sprite.multicolorMode ? Form1.GetMultiPixelColor(x, y, sprite.data) :
+                            ((string)sprite.data[x.ToString() + "," + y.ToString()] == "1") ? PixelColor.Foreground : PixelColor.Background;
+                        // The sprite's colours are the picker's, so the picker names each one.
+                        using (SolidBrush brush = new SolidBrush(colorPicker1.GetColor(pixelColor)))
                             g.FillRectangle(brush, x * scale, y * scale, step * scale, scale);
                     }
                 }
