@@ -329,6 +329,7 @@ namespace sprite_editor
 			txtComments.Text="";
 			txtPlatform.Text="";
 			cbAutoExport.Checked=false;
+			lbCreatedOn.Text=DateTime.Now.ToString();
 
 			projectFileName=null;
 			UpdateProjectStatusBarText();
@@ -886,7 +887,7 @@ namespace sprite_editor
 				reorderToolStripMenuItem.Visible=false;
 				deleteSpriteToolStripMenuItem.Visible=false;
 				cloneSpriteToolStripMenuItem.Visible=false;		
-				copyToolStripMenuItem1.Visible=cloneSpriteToolStripMenuItem.Visible;
+				copyToolStripMenuItem1.Visible=cloneSpriteToolStripMenuItem.Available;
 				reorderSpritesToolStripMenuItem.Visible=false;
 				cloneImageToolStripMenuItem.Visible=false;	
 				copyToolStripMenuItem.Visible=false;
@@ -925,7 +926,7 @@ namespace sprite_editor
 			cloneImageToolStripMenuItem.Visible=true;
 			copyToolStripMenuItem.Visible=true;
 			cloneSpriteToolStripMenuItem.Visible=true;
-			copyToolStripMenuItem1.Visible=cloneSpriteToolStripMenuItem.Visible;
+			copyToolStripMenuItem1.Visible=cloneSpriteToolStripMenuItem.Available;
 
 			recolorSpriteToolStripMenuItem1.Visible=true;
 			changeColorToolStripMenuItem.Visible=true;
@@ -995,6 +996,7 @@ namespace sprite_editor
 				
 				// update Sprite object, which will update the list item after that
 				((Sprite) lvImages.SelectedItems[0].Tag).name=cleanedLabel;
+				SetProjectChanged(true);
 
 
 				// The ListView writes e.Label into the item after this handler returns, over the
@@ -1867,7 +1869,7 @@ namespace sprite_editor
 			cloneSpriteToolStripMenuItem.Visible=tabControl1.SelectedIndex==0 && lvImages.SelectedItems.Count!=0;
 			reorderSpritesToolStripMenuItem.Visible=tabControl1.SelectedIndex==0 && lvImages.SelectedItems.Count!=0;
 			cloneImageToolStripMenuItem.Visible=tabControl1.SelectedIndex==0 && lvImages.SelectedItems.Count!=0;
-			copyToolStripMenuItem.Visible=cloneImageToolStripMenuItem.Visible;
+			copyToolStripMenuItem.Visible=cloneImageToolStripMenuItem.Available;
 
 			recolorSpriteToolStripMenuItem1.Visible=tabControl1.SelectedIndex==0 && lvImages.SelectedItems.Count!=0;
 			changeColorToolStripMenuItem.Visible=tabControl1.SelectedIndex==0 && lvImages.SelectedItems.Count!=0;
@@ -1887,7 +1889,7 @@ namespace sprite_editor
 			this.changeColorToolStripMenuItem.Text=this.recolorSpriteToolStripMenuItem1.Text;
 			this.rearrangeColorPixelsToolStripMenuItem.Text=this.lvImages.SelectedItems.Count>1?"Rearrange Color Pixels for Selected Sprites...":"Rearrange Color Pixels...";
 			this.rearrangeColorPixelsToolStripMenuItem1.Text=this.rearrangeColorPixelsToolStripMenuItem.Text;
-			this.copyToolStripMenuItem1.Visible=cloneSpriteToolStripMenuItem.Visible;
+			this.copyToolStripMenuItem1.Visible=cloneSpriteToolStripMenuItem.Available;
 
 		}
 
@@ -2796,7 +2798,8 @@ namespace sprite_editor
 			// for each selected sprite the color object to edit must be passed to the color selector along with its palette
 			PalettePicker pcic=new PalettePicker(p, c.R, c.G, c.B);
 			
-			if (pcic.ShowDialog()==DialogResult.OK)
+			// Color.Empty means the dialog closed with OK but no colour selected, so nothing changes.
+			if (pcic.ShowDialog()==DialogResult.OK && pcic.GetSelectedColor()!=Color.Empty)
 			{
 				p=pcic.GetPalette();
 				Color selectedColor=pcic.GetSelectedColor();
@@ -2835,6 +2838,7 @@ namespace sprite_editor
 					
 					this.RefreshListItemThumbnail(lvi);
 				}
+				SetProjectChanged(true);
 
 				// update also the GUI in the multicolor color selection panel, if there is an editor opened
 				spriteEditor1.GetColorPicker().SetColor(PixelColor.Background, bg);
@@ -3005,6 +3009,8 @@ namespace sprite_editor
 
 		private void editToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
 		{
+			// Edit > Paste follows the clipboard as the list's menu does.
+			cmImages_Opening(sender, null);
 		}
 
 		private void udCharIndexBase_ValueChanged(object sender, EventArgs e)

@@ -184,6 +184,16 @@ namespace sprite_editor
         }
 
         /// <summary>
+        /// Repaints the grid too: Mono's Refresh repaints only direct children, and the grid sits
+        /// inside the tab page.
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            pbImage.Refresh();
+        }
+
+        /// <summary>
         /// Fills the property controls and the grid from the sprite and tells the main window its
         /// colour mode and rotation availability.
         /// </summary>

@@ -77,10 +77,13 @@ namespace sprite_editor
         /// </summary>
         private void frmScreenshotEditor_Load(object sender, EventArgs e)
         {
+            // Mono's ShowDialog, unlike Windows', keeps the DialogResult of the last showing, so
+            // each showing starts with no result.
+            this.DialogResult = DialogResult.None;
             RefreshMRUMenu();
             // The clipboard timer first ticks after one second, so the button state is set once
             // here.
-            btnLoadFromClipboard.Enabled = (Clipboard.GetImage() != null);
+            btnLoadFromClipboard.Enabled = ClipboardHasImage();
             MatchCharactersFromSpriteSet(false);
         }
 
@@ -353,16 +356,14 @@ namespace sprite_editor
                     // pixels, so the first row and column are not drawn at half size.
                     g.PixelOffsetMode = PixelOffsetMode.HighQuality;
 
-                    using (ImageAttributes wrapMode = new ImageAttributes())
-                    {
-                        // TileFlipXY makes samples past the image edge mirror the image instead of
-                        // fading to transparent at the border.
-                        wrapMode.SetWrapMode(WrapMode.TileFlipXY);
-                        // With "Align with one pixel" checked, the source rectangle starts one
-                        // column in, which shifts the picture one source pixel to the left. The
-                        // rightmost column then comes from the wrap mode.
-                        g.DrawImage(imageLoaded, destRect, alignWithOnePixelToolStripMenuItem.Checked ? 1 : 0, 0, imageLoaded.Width, imageLoaded.Height, GraphicsUnit.Pixel, wrapMode);
-                    }
+                    // The whole picture is drawn to a destination rectangle: Mono's libgdiplus blurs
+                    // every DrawImage that takes a source rectangle, whatever the interpolation.
+                    g.DrawImage(imageLoaded, destRect);
+                    // With "Align with one pixel" checked, the picture is drawn again one source
+                    // pixel to the left. The rightmost column then keeps the last source column
+                    // from the draw above.
+                    if (alignWithOnePixelToolStripMenuItem.Checked)
+                        g.DrawImage(imageLoaded, new RectangleF(-zoomFactor, 0, zoommedWidth, zoommedHeight));
 
                     
 
@@ -1669,7 +1670,23 @@ namespace sprite_editor
         /// </summary>
         private void tmCheckClipboard_Tick(object sender, EventArgs e)
         {
-            btnLoadFromClipboard.Enabled = (Clipboard.GetImage() != null);
+            btnLoadFromClipboard.Enabled = ClipboardHasImage();
+        }
+
+        /// <summary>
+        /// Polls the clipboard for an image. A clipboard that cannot be read counts as holding
+        /// none (Mono throws on an image it cannot convert).
+        /// </summary>
+        private static bool ClipboardHasImage()
+        {
+            try
+            {
+                return Clipboard.GetImage() != null;
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         /// <summary>
@@ -1677,7 +1694,7 @@ namespace sprite_editor
         /// </summary>
         private void fileToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
-            openFromClipboardToolStripMenuItem.Visible = (Clipboard.GetImage() != null);
+            openFromClipboardToolStripMenuItem.Visible = ClipboardHasImage();
         }
 
 

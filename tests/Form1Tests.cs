@@ -194,6 +194,7 @@ namespace sprite_editor.Tests
             ProjectFileSerializer saved = new ProjectFileSerializer();
             saved.StartDeserialize(project);
             Assert.Equal("", saved.GetProjectSetting("SourceCodeExportPath"));
+            Assert.Equal(DateTime.Now.Date, DateTime.Parse(saved.GetProjectSetting("CreatedOn")).Date);
         }
 
         [Fact]
@@ -272,9 +273,11 @@ namespace sprite_editor.Tests
             AddShipAndDot();
             ListViewItem ship = list.Items[0];
             ship.Selected = true;
+            Private.Call(form, "SetProjectChanged", false);
 
             Private.Call(form, "lvImages_AfterLabelEdit", list, new LabelEditEventArgs(0, "3my ship!"));
             Assert.Equal("my_ship_", ((Sprite)ship.Tag).name);
+            Assert.True(Private.Get<bool>(form, "isProjectChanged"));
             ship.Text = "3my ship!"; // as the ListView writes the typed label after the handler
             Private.Call(form, "tmLabelEditRefrresh_Tick", null, EventArgs.Empty);
             Assert.Equal("my_ship_", ship.Text);

@@ -126,12 +126,21 @@ namespace sprite_editor.Tests
                 ListView list = Private.Get<ListView>(form, "lvImages");
                 Sprite ship = MakeSprite("ship", true, SpriteByteAlignment.Vertical);
                 Private.Call(form, "AddNewSpriteToProject", ship);
+                ToolStripMenuItem copy = Private.Get<ToolStripMenuItem>(form, "copyToolStripMenuItem1");
+                ToolStripMenuItem paste = Private.Get<ToolStripMenuItem>(form, "pasteToolStripMenuItem1");
+                Clipboard.SetText("no sprites");
                 list.Items[0].Selected = true;
                 list.Items[1].Selected = true;
-                Private.Call(form, "CopySelectedImages");
-                Assert.True(ProjectFileSerializer.CheckClipboardData());
+                Private.Call(form, "editToolStripMenuItem_DropDownOpening", null, EventArgs.Empty);
+                Assert.True(copy.Available);
+                Assert.False(paste.Available);
 
-                Private.Call(form, "PasteSelectedSprites");
+                copy.PerformClick();
+                Assert.True(ProjectFileSerializer.CheckClipboardData());
+                Private.Call(form, "editToolStripMenuItem_DropDownOpening", null, EventArgs.Empty);
+                Assert.True(paste.Available);
+
+                paste.PerformClick();
 
                 Sprite[] sprites = Sprites(form);
                 Assert.Equal(new[] { "sprite", "ship", "sprite_1", "ship_1" }, Array.ConvertAll(sprites, s => s.name));

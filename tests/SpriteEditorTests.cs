@@ -178,6 +178,12 @@ namespace sprite_editor.Tests
 
             s.multi1Color = Color.Red;
             Assert.Equal(Color.Red.ToArgb(), render().GetPixel(48, 8).ToArgb());
+
+            // The main window calls Refresh after it recolours or remaps the open sprite.
+            int paints = 0;
+            grid.Paint += (o, e) => paints++;
+            editor.Refresh();
+            Assert.Equal(1, paints);
         }
 
         [Fact]

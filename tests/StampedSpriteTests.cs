@@ -175,6 +175,29 @@ namespace sprite_editor.Tests
         }
 
         [Fact]
+        public void ScreenshotAtZoomTwoIsDrawnTwoByTwoScreenPixelsAnImagePixel()
+        {
+            Bitmap shot = Screenshot("BWRGBWRGBWRG",
+                                     "WRGBWRGBWRGB",
+                                     "RGBWRGBWRGBW");
+            using (frmScreenshotEditor window = new frmScreenshotEditor())
+            {
+                window.Show();
+                Private.Set(window, "imageLoaded", shot);
+                Private.Call(window, "SetZoom", 2f);
+                Private.Call(window, "ShowScreenshot", true);
+                PictureBox box = Private.Get<PictureBox>(window, "pictureBox1");
+                Bitmap drawn = new Bitmap(box.Width, box.Height);
+                box.DrawToBitmap(drawn, new Rectangle(0, 0, box.Width, box.Height));
+
+                // Grid and frame lines fall on even screen columns and rows only.
+                for (int y = 0; y < shot.Height; y++)
+                    for (int x = 0; x < shot.Width; x++)
+                        Assert.Equal(shot.GetPixel(x, y).ToArgb(), drawn.GetPixel(2 * x + 1, 2 * y + 1).ToArgb());
+            }
+        }
+
+        [Fact]
         public void MappingChangeRefreshesTheWindowsPreviewAndCaptureHandsTheSpriteOver()
         {
             Bitmap shot = Screenshot("BWWBWBBWW");
