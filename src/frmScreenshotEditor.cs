@@ -360,10 +360,14 @@ namespace sprite_editor
                     // every DrawImage that takes a source rectangle, whatever the interpolation.
                     g.DrawImage(imageLoaded, destRect);
                     // With "Align with one pixel" checked, the picture is drawn again one source
-                    // pixel to the left. The rightmost column then keeps the last source column
-                    // from the draw above.
+                    // pixel to the left. SourceCopy would clear the rest of the bitmap, so that
+                    // draw is clipped short of the rightmost column, which keeps the last source
+                    // column from the draw above.
                     if (alignWithOnePixelToolStripMenuItem.Checked)
+                    {
+                        g.SetClip(new RectangleF(0, 0, zoommedWidth - zoomFactor, zoommedHeight));
                         g.DrawImage(imageLoaded, new RectangleF(-zoomFactor, 0, zoommedWidth, zoommedHeight));
+                    }
 
                     
 

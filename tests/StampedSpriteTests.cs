@@ -184,16 +184,21 @@ namespace sprite_editor.Tests
             {
                 window.Show();
                 Private.Set(window, "imageLoaded", shot);
-                Private.Call(window, "SetZoom", 2f);
                 Private.Call(window, "ShowScreenshot", true);
                 PictureBox box = Private.Get<PictureBox>(window, "pictureBox1");
-                Bitmap drawn = new Bitmap(box.Width, box.Height);
-                box.DrawToBitmap(drawn, new Rectangle(0, 0, box.Width, box.Height));
+                // Aligned with one pixel, the picture starts one column in and repeats its last one.
+                foreach (int shift in new[] { 0, 1 })
+                {
+                    Private.Get<ToolStripMenuItem>(window, "alignWithOnePixelToolStripMenuItem").Checked = shift == 1;
+                    Private.Call(window, "SetZoom", 2f);
+                    Bitmap drawn = new Bitmap(box.Width, box.Height);
+                    box.DrawToBitmap(drawn, new Rectangle(0, 0, box.Width, box.Height));
 
-                // Grid and frame lines fall on even screen columns and rows only.
-                for (int y = 0; y < shot.Height; y++)
-                    for (int x = 0; x < shot.Width; x++)
-                        Assert.Equal(shot.GetPixel(x, y).ToArgb(), drawn.GetPixel(2 * x + 1, 2 * y + 1).ToArgb());
+                    // Grid and frame lines fall on even screen columns and rows only.
+                    for (int y = 0; y < shot.Height; y++)
+                        for (int x = 0; x < shot.Width; x++)
+                            Assert.Equal(shot.GetPixel(Math.Min(x + shift, shot.Width - 1), y).ToArgb(), drawn.GetPixel(2 * x + 1, 2 * y + 1).ToArgb());
+                }
             }
         }
 
