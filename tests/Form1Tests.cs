@@ -19,6 +19,9 @@ namespace sprite_editor.Tests
         readonly Form1 form = Private.ShowMainWindow();
         readonly ListView list;
 
+        // The program's name, as the main window's caption starts with it.
+        string Caption => form.Text.Split(new[] { " - " }, StringSplitOptions.None)[0];
+
         public Form1Tests()
         {
             Directory.CreateDirectory(dir);
@@ -94,18 +97,18 @@ namespace sprite_editor.Tests
             string plain = Export("fleet.inc", false);
 
             Assert.Equal(
-                "; ==================== Retro Sprite Workshop Project (" + file + ") ========================" + NL +
+                "; ==================== " + Caption + " Project (" + file + ") ========================" + NL +
                 "ship_WIDTH_PX = 16" + NL + "ship_HEIGHT_PX = 5" + NL + "ship_BIT_PER_PX = 1" + NL + "ship_INDEX = 0" + NL +
                 "ship_CHAR_INDEX = 5" + NL + "ship_NUM_FRAMES = 1" + NL + "ship:" + NL +
                 "     byt $80, $00, $00, $00, $00, $00, $00, $00, $00, $40" + NL + NL +
                 "dot_WIDTH_PX = 8" + NL + "dot_HEIGHT_PX = 3" + NL + "dot_BIT_PER_PX = 2" + NL + "dot_INDEX = 1" + NL +
                 "dot_CHAR_INDEX = 7" + NL + "dot_NUM_FRAMES = 1" + NL + "dot:" + NL +
                 "    byt $80, $00, $01" + NL + NL +
-                "; ==================== Retro Sprite Workshop Project END ========================" + NL, plain);
+                "; ==================== " + Caption + " Project END ========================" + NL, plain);
 
             string commented = Export("fleet.inc", true);
 
-            Assert.Matches("^; =+ Retro Sprite Workshop Project .*" + NL + "; Generated On:       .+" + NL + "; Project Name:       Fleet" + NL, commented);
+            Assert.Matches("^; =+ .+ Project .*" + NL + "; Generated On:       .+" + NL + "; Project Name:       Fleet" + NL, commented);
             Assert.Contains(NL + "; ==================== Sprite 2 ========================" + NL +
                 "; Sprite ID:       dot" + NL +
                 "; Sprite Comments: line one" + NL + ";                  line two" + NL +
@@ -190,7 +193,7 @@ namespace sprite_editor.Tests
 
             Private.Call(form, "SaveProjectToFile");
 
-            Assert.StartsWith("; ==================== Retro Sprite Workshop Project (" + inc + ")", File.ReadAllText(inc));
+            Assert.StartsWith("; ==================== " + Caption + " Project (" + inc + ")", File.ReadAllText(inc));
             ProjectFileSerializer saved = new ProjectFileSerializer();
             saved.StartDeserialize(project);
             Assert.Equal("", saved.GetProjectSetting("SourceCodeExportPath"));
