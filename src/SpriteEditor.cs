@@ -268,19 +268,15 @@ namespace sprite_editor
             ProjectChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        private bool IsPixelSet(int x, int y)
-        {
-            return (string)sprite.data[x.ToString() + "," + y.ToString()] == "1";
-        }
-
         /// <summary>
-        /// Colour of a pixel; in multicolour the colour of its pair, read as the thumbnails read it.
+        /// Colour of a sprite's pixel; in multicolour the colour of its pair, read as the
+        /// thumbnails read it. The capture window's preview reads pixels through it too.
         /// </summary>
-        private PixelColor GetPixelColor(int x, int y)
+        internal static PixelColor GetPixelColor(Sprite sprite, int x, int y)
         {
             if (!sprite.multicolorMode)
             {
-                return IsPixelSet(x, y) ? PixelColor.Foreground : PixelColor.Background;
+                return ((string)sprite.data[x.ToString() + "," + y.ToString()] == "1") ? PixelColor.Foreground : PixelColor.Background;
             }
             return Form1.GetMultiPixelColor(x, y, sprite.data);
         }
@@ -290,7 +286,7 @@ namespace sprite_editor
         /// </summary>
         private bool SetPixelColor(int x, int y, PixelColor color)
         {
-            if (GetPixelColor(x, y) == color)
+            if (GetPixelColor(sprite, x, y) == color)
             {
                 return false;
             }
@@ -365,7 +361,7 @@ namespace sprite_editor
                 {
                     for (int x = 0; x < width; x += step)
                     {
-                        PixelColor color = GetPixelColor(x, y);
+                        PixelColor color = GetPixelColor(sprite, x, y);
                         if (color == PixelColor.Background)
                         {
                             continue;

@@ -196,8 +196,7 @@ namespace sprite_editor
                 {
                     for (int x = 0; x < width; x += step)
                     {
-                        PixelColor pixelColor = sprite.multicolorMode ? Form1.GetMultiPixelColor(x, y, sprite.data) :
-                            ((string)sprite.data[x.ToString() + "," + y.ToString()] == "1") ? PixelColor.Foreground : PixelColor.Background;
+                        PixelColor pixelColor = SpriteEditor.GetPixelColor(sprite, x, y);
                         // The sprite's colours are the picker's, so the picker names each one.
                         using (SolidBrush brush = new SolidBrush(colorPicker1.GetColor(pixelColor)))
                             g.FillRectangle(brush, x * scale, y * scale, step * scale, scale);
