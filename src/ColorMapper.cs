@@ -168,6 +168,8 @@ namespace sprite_editor
 
         public void ResetColorMapper()
         {
+            // Disposing a row's controls removes them from the panel and frees their handles.
+            while (scrollingPanel.Controls.Count > 0) scrollingPanel.Controls[0].Dispose();
             scrollingPanel.Controls.Clear();
             numberOfColors = 0;
             // Clearing the path stops later combo changes from rewriting the previous image's
@@ -180,6 +182,8 @@ namespace sprite_editor
         /// </summary>
         public void InitializeFromImage(Image i, string imageFileName)
         {
+            // Disposing a row's controls removes them from the panel and frees their handles.
+            while (scrollingPanel.Controls.Count > 0) scrollingPanel.Controls[0].Dispose();
             scrollingPanel.Controls.Clear();
             numberOfColors = 0;
             try
@@ -258,9 +262,10 @@ namespace sprite_editor
                     {
                         for (int k = 0; k < colorCount.Length; k++)
                         {
-                            if (mapping[colorList[k]] != null)
+                            // Stored keys are opaque, so the pixel colour is looked up with alpha 255.
+                            if (mapping[Color.FromArgb(255, colorList[k])] != null)
                             {
-                                PixelColor pc = (PixelColor)mapping[colorList[k]];
+                                PixelColor pc = (PixelColor)mapping[Color.FromArgb(255, colorList[k])];
                                 AddColor(colorList[k], pc);
                             }
                             else

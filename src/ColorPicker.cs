@@ -128,6 +128,7 @@ namespace sprite_editor
                     ColorChanged.Invoke(this, new EventArgs());
                 }
             }
+            frm.Dispose();
         }
 
         private void lbMulti1Color_Click(object sender, EventArgs e)
@@ -144,6 +145,7 @@ namespace sprite_editor
                     ColorChanged.Invoke(this, new EventArgs());
                 }
             }
+            frm.Dispose();
         }
 
         private void lbMulti2Color_Click(object sender, EventArgs e)
@@ -160,6 +162,7 @@ namespace sprite_editor
                     ColorChanged.Invoke(this, new EventArgs());
                 }
             }
+            frm.Dispose();
         }
 
         private void lbCharacterColor_Click(object sender, EventArgs e)
@@ -176,6 +179,7 @@ namespace sprite_editor
                     ColorChanged.Invoke(this, new EventArgs());
                 }
             }
+            frm.Dispose();
         }
 
         public event EventHandler ColorChanged;

@@ -318,6 +318,7 @@ namespace sprite_editor
 			// being discarded.
 			ShowSpriteEditor(false);
 			this.lvImages.Items.Clear();
+			ilSprites.Images.Clear();
 
 			// reset to defaults
 			defaultSpriteHeightInPixels=8;
@@ -603,6 +604,7 @@ namespace sprite_editor
 					Rectangle r=new Rectangle(0, 0, sprite.widthInBytes*8, sprite.heightInPixels);
 					Brush bgBrush=new SolidBrush(sprite.backgroundColor);
 					g.FillRectangle(bgBrush, 0, 0, sprite.widthInBytes*8, sprite.heightInPixels);
+					bgBrush.Dispose();
 				}
 
 				if (sprite!=null && sprite.data!=null)
@@ -652,11 +654,15 @@ namespace sprite_editor
 						}
 						
 					}
+					charBrush.Dispose();
+					multi1Brush.Dispose();
+					multi2Brush.Dispose();
 				}
 			}
 
 			// add a dotted border, to make lightweight images visible enough on the white background
 			Bitmap result=ResizeImage(bm, thumbnailImageSize.Width, thumbnailImageSize.Height);
+			bm.Dispose();
 			// The border goes onto the already-scaled bitmap so it stays exactly one pixel wide
 			// whatever the scale factor.
 			using (Graphics g1=Graphics.FromImage(result))
@@ -666,6 +672,7 @@ namespace sprite_editor
 				borderPen.DashCap=DashCap.Round;
 				borderPen.DashPattern=new float[] {1,1};
 				g1.DrawRectangle(borderPen, 0, 0, thumbnailImageSize.Width-1, thumbnailImageSize.Height-1);
+				borderPen.Dispose();
 			}
 
 			return result;
@@ -1409,6 +1416,7 @@ namespace sprite_editor
 				// The list is cleared first; any exception below is handled by resetting to a new
 				// project, so the old contents are gone either way.
 				this.lvImages.Items.Clear();
+				ilSprites.Images.Clear();
 				this.ShowSpriteEditor(false);
 
 				ProjectFileSerializer ser=new ProjectFileSerializer();
@@ -1657,7 +1665,8 @@ namespace sprite_editor
 				if (projectFileName==null)
 				{
 					SaveAs();
-					return true;
+					// A cancelled file dialog leaves the project without a file name: nothing was saved.
+					return projectFileName!=null;
 				}
 				else
 				{
@@ -1768,6 +1777,7 @@ namespace sprite_editor
 			{
 				foreach (ListViewItem lvi in this.lvImages.SelectedItems) 
 				{
+					ilSprites.Images.RemoveByKey(lvi.ImageKey);
 					lvi.Remove();
 				}
 
@@ -2392,6 +2402,7 @@ namespace sprite_editor
 
 			// save selectedness
 			bool s1Sel=lv1.Selected;
+			bool s2Sel=lv2.Selected;
 
 			
 			// copy lv2 to lv1
@@ -2403,7 +2414,6 @@ namespace sprite_editor
 			lv1.ImageKey=lv2.ImageKey;
 			lv1.SubItems[1].Text=lv2.SubItems[1].Text;
 			lv1.ToolTipText=lv2.ToolTipText;
-			lv1.Selected=lv2.Selected;
 
 			// copy lv1 to lv2
 			lv2.Text=s1txt;
@@ -2411,7 +2421,10 @@ namespace sprite_editor
 			lv2.ImageKey=s1img;
 			lv2.SubItems[1].Text=s1Len;
 			lv2.ToolTipText=s1Tip;
+			// The selection moves to lv2 before it leaves lv1, so it never runs empty, which
+			// would close the editor.
 			lv2.Selected=s1Sel;
+			lv1.Selected=s2Sel;
 
 			this.SetProjectChanged(true);
 

@@ -199,6 +199,7 @@ namespace sprite_editor
                     // Bitmap in CropImage throws and the outer catch reports it.
                     Rectangle image_section = new Rectangle(new Point(leftBorderSize, topBorderSize), new Size(image.Width - leftBorderSize, image.Height - topBorderSize));
                     Bitmap croppedImage = CropImage(image, image_section);
+                    image.Dispose();
 
                     imageLoaded = croppedImage;
                 }
@@ -232,6 +233,7 @@ namespace sprite_editor
                     Bitmap image = new Bitmap(tmpImage);
                     Rectangle image_section = new Rectangle(new Point(leftBorderSize, topBorderSize), new Size(image.Width - leftBorderSize, image.Height - topBorderSize));
                     Bitmap croppedImage = CropImage(image, image_section);
+                    image.Dispose();
 
                     imageLoaded = croppedImage;
                 }
@@ -373,8 +375,10 @@ namespace sprite_editor
                 }
 
 
-                // assign image
+                // assign image; the previous zoomed bitmap is released once it is no longer shown
+                Image previousImage = this.pictureBox1.Image;
                 this.pictureBox1.Image = zoomedImage;
+                previousImage?.Dispose();
                 // The picture box is sized to the zoomed bitmap, so mouse coordinates divided by
                 // zoomFactor give image pixels everywhere in this form.
                 this.pictureBox1.Width = zoomedImage.Width;
@@ -938,9 +942,9 @@ namespace sprite_editor
         /// </summary>
         private void DrawCutter(Graphics g)
         {
-            // dashedPen and strongPen are both gridPen itself, not copies. The width and dash
-            // settings stay on gridPen for every later draw that uses it.
-            Pen dashedPen = gridPen;
+            // dashedPen is a copy of gridPen, so the dash settings stay off strongPen, which is
+            // gridPen itself and draws solid.
+            Pen dashedPen = (Pen)gridPen.Clone();
             dashedPen.Width = 1;
             dashedPen.DashCap = DashCap.Round;
             dashedPen.DashPattern = new float[] { 1, 1 };
@@ -986,6 +990,7 @@ namespace sprite_editor
 
 
             g.DrawRectangle(strongPen, (float)x, (float)y, zoomedWidth, zoomedHeight);
+            dashedPen.Dispose();
         }
 
 
@@ -1061,8 +1066,8 @@ namespace sprite_editor
             if (imageLoaded == null) // no image
                 return;
 
-            // This is the same Pen object as gridPen, so these settings stay on it.
-            Pen dashedPen = gridPen;
+            // A copy of gridPen, so these settings do not stay on it.
+            Pen dashedPen = (Pen)gridPen.Clone();
             dashedPen.Width = 1;
             dashedPen.DashCap = DashCap.Round;
             dashedPen.DashPattern = new float[] { 1, 1 };
@@ -1076,7 +1081,7 @@ namespace sprite_editor
 
             for (int y = 0; y < imageLoaded.Height; y += 8)
                 g.DrawLine(dashedPen, 0, (int)(y * zoomFactor), width, (int)(y * zoomFactor));
-            
+            dashedPen.Dispose();
         }
         
 
@@ -1629,6 +1634,8 @@ namespace sprite_editor
                 ShowScreenshot(true);
 
                 screenshotName = "Clipboard";
+                // No file lies behind this image, so a border change must not reload the last one.
+                fileNameOpened = null;
                 this.Text = "Capture Sprite from Screenshot - " + screenshotName;
                 
                 ResetCutter();
@@ -1684,7 +1691,8 @@ namespace sprite_editor
         {
             try
             {
-                return Clipboard.GetImage() != null;
+                using (Image image = Clipboard.GetImage())
+                    return image != null;
             }
             catch
             {
@@ -1757,6 +1765,7 @@ namespace sprite_editor
                         (int)(this.lastMouseX / this.zoomFactor),
                         (int)(this.lastMouseY / this.zoomFactor));
 
+            img.Dispose();
             this.stampedSprite1.GetColorMapper().MapColor(c, pixelColor);
         }
 
@@ -1815,6 +1824,7 @@ namespace sprite_editor
             Color c = img.GetPixel(
                         (int)(this.lastMouseX / this.zoomFactor),
                         (int)(this.lastMouseY / this.zoomFactor));
+            img.Dispose();
 
             return this.stampedSprite1.GetColorMapper().GetCurrentColorMapping(c);
 
@@ -1997,6 +2007,8 @@ namespace sprite_editor
                     g.DrawLine(whitePen, (int)x + (int)width, (int)y, (int)x, (int)y + (int)height);
                     g.DrawLine(blackPen,(int)x+(int)width, (int)y, (int)x, (int)y + (int)height);
                 }
+                whitePen.Dispose();
+                blackPen.Dispose();
             }
             
         }
@@ -2038,7 +2050,7 @@ namespace sprite_editor
                     catch { }
                 }
             }
-            
+            sourceImg.Dispose();
 
             Cursor = Cursors.Default;
 
@@ -2131,7 +2143,7 @@ namespace sprite_editor
                 {
                     int x = sx + ix;
                     int y = sy + iy;
-                    if (x >= 0 && y >= 0 && x <= bmp.Width && y <= bmp.Height)
+                    if (x >= 0 && y >= 0 && x < bmp.Width && y < bmp.Height)
                         Sprite.GetPixelColorByPosition(bmp, x, y, ix, iy, multicolor, ref colormapCache, ref fingerPrint);
                 }
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -198,6 +199,51 @@ namespace sprite_editor.Tests
             saved.StartDeserialize(project);
             Assert.Equal("", saved.GetProjectSetting("SourceCodeExportPath"));
             Assert.Equal(DateTime.Now.Date, DateTime.Parse(saved.GetProjectSetting("CreatedOn")).Date);
+        }
+
+        /// <summary>
+        /// Answers the modal dialogs that open next, in order, as a user would click them.
+        /// </summary>
+        static void Answer(params DialogResult[] answers)
+        {
+            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (o, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                dialog.DialogResult = queue.Dequeue();
+                if (queue.Count == 0) timer.Dispose();
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void ClosingUnsavedWithYesStaysOpenWhenTheSaveDialogIsCancelled()
+        {
+            AddShipAndDot();
+            Private.Call(form, "SetProjectChanged", true);
+            FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+
+            Answer(DialogResult.Yes, DialogResult.Cancel);
+            Private.Call(form, "Form1_FormClosing", form, closing);
+            Assert.True(closing.Cancel);
+        }
+
+        [Fact]
+        public void RecolorGivesEachSelectedSpriteTheFirstOnesColoursAndMarksTheProjectChanged()
+        {
+            AddShipAndDot();
+            Sprite dot = (Sprite)list.Items[1].Tag;
+            dot.backgroundColor = Color.Black;
+            list.Items[0].Selected = true;
+            list.Items[1].Selected = true;
+            Private.Call(form, "SetProjectChanged", false);
+
+            Answer(DialogResult.OK);
+            Private.Get<ToolStripMenuItem>(form, "toolStripMenuItem8").PerformClick();
+            Assert.Equal(Color.White.ToArgb(), dot.backgroundColor.ToArgb());
+            Assert.True(Private.Get<bool>(form, "isProjectChanged"));
         }
 
         [Fact]
