@@ -31,7 +31,7 @@ namespace sprite_editor
         private int lastMouseY;
         public Sprite capturedSprite;
         private List<Sprite> projectSprites = new List<Sprite>();
-        private Hashtable charMatchCountsBySpriteID = new Hashtable();
+        private Hashtable charMatchCountsBySpriteName = new Hashtable();
         private List<ScreenshotCharacterMatch> characterMatches;
 
 
@@ -678,8 +678,7 @@ namespace sprite_editor
         /// </summary>
         private void setToFitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            float z = DetectDefaultZoom();
-            SetZoom(z);
+            SetZoom(DetectDefaultZoom());
         }
 
 
@@ -967,29 +966,29 @@ namespace sprite_editor
             for (int x1 = 0; x1 < width; x1 += (multicolor ? 2 : 1))
             {
                 // Coordinates are truncated to whole pixels so lines fall on exact screen columns.
-                float zoomedX = (float)x + ((float)(x1 ) * zoomFactor);
+                float zoomedX = x + x1 * zoomFactor;
                 // Every eighth column is a character boundary. Multicolor steps stay even, so the
                 // check still hits 0, 8 and 16.
                 if (x1 % 8 == 0)
-                    g.DrawLine(strongPen, (int)zoomedX, (float)y, (int)zoomedX, (float)(y + zoomedHeight));
+                    g.DrawLine(strongPen, (int)zoomedX, y, (int)zoomedX, y + zoomedHeight);
                 else
-                    g.DrawLine(dashedPen, (int)zoomedX, (float)y, (int)zoomedX, (float)(y + zoomedHeight));
+                    g.DrawLine(dashedPen, (int)zoomedX, y, (int)zoomedX, y + zoomedHeight);
 
             }
 
             for (int y1 = 0; y1 < height; y1 ++)
             {
-                float zoomedY = (float)y + ((float)(y1 ) * zoomFactor);
+                float zoomedY = y + y1 * zoomFactor;
                 if (y1 % 8 == 0)
-                    g.DrawLine(strongPen, (float)x, (int)zoomedY, (float)(x + zoomedWidth), (int)zoomedY);
+                    g.DrawLine(strongPen, x, (int)zoomedY, x + zoomedWidth, (int)zoomedY);
                 else
-                    g.DrawLine(dashedPen, (float)x, (int)zoomedY, (float)(x + zoomedWidth), (int)zoomedY);
+                    g.DrawLine(dashedPen, x, (int)zoomedY, x + zoomedWidth, (int)zoomedY);
 
             }
 
 
 
-            g.DrawRectangle(strongPen, (float)x, (float)y, zoomedWidth, zoomedHeight);
+            g.DrawRectangle(strongPen, x, y, zoomedWidth, zoomedHeight);
             dashedPen.Dispose();
         }
 
@@ -1003,8 +1002,8 @@ namespace sprite_editor
         {
             // The cutter rectangle here is in zoomed picture-box coordinates, and its edges count
             // as inside.
-            float mouseX = cutterX * zoomFactor;
-            float mouseY = cutterY * zoomFactor;
+            float zoomedCutterX = cutterX * zoomFactor;
+            float zoomedCutterY = cutterY * zoomFactor;
 
             int width = stampedSprite1.GetWidthInPixels();
             int height = stampedSprite1.GetHeightInPixels();
@@ -1012,9 +1011,9 @@ namespace sprite_editor
             float zoomedWidth = zoomFactor * width;
             float zoomedHeight = zoomFactor * height;
 
-            if (x < mouseX || x > mouseX + zoomedWidth)
+            if (x < zoomedCutterX || x > zoomedCutterX + zoomedWidth)
                 return false;
-            if (y < mouseY || y > mouseY + zoomedHeight)
+            if (y < zoomedCutterY || y > zoomedCutterY + zoomedHeight)
                 return false;
 
             return true;
@@ -1112,9 +1111,9 @@ namespace sprite_editor
         {
             if (imageLoaded != null)
             {
-                Bitmap shiftedScreenshot = new Bitmap(imageLoaded);
+                Bitmap screenshotCopy = new Bitmap(imageLoaded);
                 // The preview gets a copy of the screenshot, never imageLoaded itself.
-                stampedSprite1.RefreshCapturePreview(screenshotName, shiftedScreenshot, cutterX,cutterY     ,this.alignWithOnePixelToolStripMenuItem.Checked);
+                stampedSprite1.RefreshCapturePreview(screenshotName, screenshotCopy, cutterX, cutterY, this.alignWithOnePixelToolStripMenuItem.Checked);
             }
         }
 
@@ -1184,9 +1183,9 @@ namespace sprite_editor
                     string msg = "Sprite: " + match.matchText + " [index: " + match.index.ToString() + "]";
                     // The Hashtable returns null for a sprite with no recorded count, which skips
                     // the position note.
-                    if (charMatchCountsBySpriteID[match.matchText] != null)
+                    if (charMatchCountsBySpriteName[match.matchText] != null)
                     {
-                        int cnt = (int)charMatchCountsBySpriteID[match.matchText];
+                        int cnt = (int)charMatchCountsBySpriteName[match.matchText];
                         if (cnt == 1)
                             msg += " (only this position)";
                         else
@@ -1465,8 +1464,7 @@ namespace sprite_editor
         /// </summary>
         private void tsZoom_ButtonDoubleClick(object sender, EventArgs e)
         {
-            float z = DetectDefaultZoom();
-            SetZoom(z);
+            SetZoom(DetectDefaultZoom());
         }
 
 
@@ -1475,8 +1473,7 @@ namespace sprite_editor
         /// </summary>
         private void zoomToFitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            float z = DetectDefaultZoom();
-            SetZoom(z);
+            SetZoom(DetectDefaultZoom());
         }
 
         /// <summary>
@@ -1529,8 +1526,7 @@ namespace sprite_editor
         /// </summary>
         private void zoomToFitToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            float z = DetectDefaultZoom();
-            SetZoom(z);
+            SetZoom(DetectDefaultZoom());
         }
 
 
@@ -1581,8 +1577,7 @@ namespace sprite_editor
         /// </summary>
         private void zoomToFitToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            float z = DetectDefaultZoom();
-            SetZoom(z);
+            SetZoom(DetectDefaultZoom());
         }
 
 
@@ -1629,8 +1624,7 @@ namespace sprite_editor
                 imageLoaded = imageFromClipboard;
 
                 // show screenshot
-                float defZoom = DetectDefaultZoom();
-                SetZoom(defZoom);
+                SetZoom(DetectDefaultZoom());
                 ShowScreenshot(true);
 
                 screenshotName = "Clipboard";
@@ -1908,9 +1902,9 @@ namespace sprite_editor
         {
 
             int panelWidth = this.splitContainer1.Panel1.Width;
-            // The 300 matches Panel1MinSize; the panel and the list keep a 20-pixel margin.
-            if (panelWidth < 300)
-                panelWidth = 300;
+            // The width never drops below Panel1MinSize; the panel and the list keep a 20-pixel margin.
+            if (panelWidth < this.splitContainer1.Panel1MinSize)
+                panelWidth = this.splitContainer1.Panel1MinSize;
 
             this.pnlNoImage.Width = panelWidth - 20;
             this.lvRecentFiles.Width = panelWidth - lvRecentFiles.Left * 2 - 20;
@@ -1940,13 +1934,13 @@ namespace sprite_editor
                     characterMatches = BuildCharacterMatches();
                     // Counts distinct sprite names and all matched positions. Example: sprite "A"
                     // in 3 cells and "B" in 1 give "2 character(s) matching in 4 position(s)".
-                    tsStatusLabel.Text = charMatchCountsBySpriteID.Keys.Count.ToString() + " character(s) matching in " + characterMatches.Count.ToString() + " position(s)";
+                    tsStatusLabel.Text = charMatchCountsBySpriteName.Keys.Count.ToString() + " character(s) matching in " + characterMatches.Count.ToString() + " position(s)";
                     
                 }
                 else
                 {
                     characterMatches = null;
-                    this.charMatchCountsBySpriteID.Clear();
+                    this.charMatchCountsBySpriteName.Clear();
                     tsStatusLabel.Text = "   ";
                 }
 
@@ -2027,7 +2021,7 @@ namespace sprite_editor
                 return null;
 
             // The counts are rebuilt from scratch together with the matches.
-            charMatchCountsBySpriteID.Clear(); 
+            charMatchCountsBySpriteName.Clear(); 
             List<ScreenshotCharacterMatch> result = new List<ScreenshotCharacterMatch>();
 
             Cursor = Cursors.WaitCursor;
@@ -2074,12 +2068,12 @@ namespace sprite_editor
             projectSprites.Clear();
             foreach (ListViewItem itm in lvImages.Items)
             {
-                Sprite tmp = (Sprite)itm.Tag;
+                Sprite sprite = (Sprite)itm.Tag;
                 // The fingerprint is computed once here, so matching compares stored strings
                 // instead of recomputing them per cell. Every item's Tag must be a Sprite, or the
                 // cast throws.
-                tmp.cachedFingerprint = tmp.GetFingerprintFromSpriteData();
-                projectSprites.Add(tmp.Clone());
+                sprite.cachedFingerprint = sprite.GetFingerprintFromSpriteData();
+                projectSprites.Add(sprite.Clone());
             }
 
             this.stampedSprite1.RegisterProjectSprites(projectSprites);
@@ -2109,10 +2103,10 @@ namespace sprite_editor
                 {
                     matches.Add(new ScreenshotCharacterMatch(x, y, w, h, sprite.name, spriteIndex));
                     // A Hashtable returns null for a missing key, which starts the count at 1.
-                    if (charMatchCountsBySpriteID[sprite.name] == null)
-                        charMatchCountsBySpriteID[sprite.name] = 1;
+                    if (charMatchCountsBySpriteName[sprite.name] == null)
+                        charMatchCountsBySpriteName[sprite.name] = 1;
                     else
-                        charMatchCountsBySpriteID[sprite.name] = (int)charMatchCountsBySpriteID[sprite.name] + 1;
+                        charMatchCountsBySpriteName[sprite.name] = (int)charMatchCountsBySpriteName[sprite.name] + 1;
 
                     // Only the first matching sprite in list order is recorded for a cell; the
                     // index is its position in projectSprites.
