@@ -458,7 +458,7 @@ namespace sprite_editor
 
 		private void AddNewImageToProject(string name, bool activate)
 		{
-			ListViewItem lvi=new ListViewItem(name); // name is the name of the file
+			ListViewItem lvi=new ListViewItem(name); // name is the sprite's name
 			
 
 			// add the sprite object
@@ -491,7 +491,7 @@ namespace sprite_editor
 			ilSprites.Images.Add(itemKey, image);
 			lvi.ImageKey=itemKey;
 			
-			((ListView) lvImages).Items.Add(lvi);
+			lvImages.Items.Add(lvi);
 			UpdateProjectStatusBarText();	
 			SetProjectChanged(true);
 			ReindexImages();
@@ -601,7 +601,6 @@ namespace sprite_editor
 				else
 				{
 					// total area fill - background color
-					Rectangle r=new Rectangle(0, 0, sprite.widthInBytes*8, sprite.heightInPixels);
 					Brush bgBrush=new SolidBrush(sprite.backgroundColor);
 					g.FillRectangle(bgBrush, 0, 0, sprite.widthInBytes*8, sprite.heightInPixels);
 					bgBrush.Dispose();
@@ -1117,10 +1116,7 @@ namespace sprite_editor
 		{
 			// The cast assumes the editor raises this event only with SpriteRemappedArgs; other
 			// argument types throw here.
-			SpriteRemappedArgs remapInfo;
-			remapInfo=(SpriteRemappedArgs) e;
-		
-			Sprite s=remapInfo.Sprite;
+			Sprite s=((SpriteRemappedArgs) e).Sprite;
 
 			if (s==null)
 			{
@@ -1381,11 +1377,10 @@ namespace sprite_editor
 		{
 			// The dialog opens on the current project's file; on failure the project is left
 			// without a file name.
-			string workFileName=this.projectFileName;
 
 			try
 			{			
-				openFileDialog1.FileName=workFileName;													
+				openFileDialog1.FileName=this.projectFileName;													
 				if (openFileDialog1.ShowDialog()==DialogResult.Cancel) return;
 				
 				LoadProjectFromFile(openFileDialog1.FileName);
@@ -1527,7 +1522,7 @@ namespace sprite_editor
 		private ListViewItem AddNewSpriteToProject(Sprite s, AddSpriteAction action)
 		{
 			// add a loaded bitmap to the project image list 
-			ListViewItem lvi=new ListViewItem(s.name); // name is the name of the file
+			ListViewItem lvi=new ListViewItem(s.name); // name is the sprite's name
 
 			// The placeholder thumbnail added below is replaced by the real drawing in
 			// RefreshListItemThumbnail once the item is in the list.
@@ -1543,7 +1538,7 @@ namespace sprite_editor
 			Image image=CreateSpriteThumbnailImage(null, ilSprites.ImageSize);
 			ilSprites.Images.Add(itemKey, image);
 			lvi.ImageKey=itemKey;
-			((ListView) lvImages).Items.Add(lvi);			
+			lvImages.Items.Add(lvi);			
 			// Only Select or SelectAndOpen leave the new item selected.
 			lvi.Selected=action==AddSpriteAction.Select;			
 			// This also copies the sprite's settings into the defaults for new sprites.
@@ -2086,7 +2081,6 @@ namespace sprite_editor
 				output.Append(System.Environment.NewLine);
 			}
 
-			int currentImageIndex=1;
 			foreach (ListViewItem lvi in lvImages.Items)
 			{
 				Sprite s=(Sprite) lvi.Tag;
@@ -2165,8 +2159,6 @@ namespace sprite_editor
 				}
 
 				output.Append(System.Environment.NewLine);
-				
-				currentImageIndex++;				
 			}
 			
 			return output;
@@ -2193,7 +2185,7 @@ namespace sprite_editor
 				else
 				{
 					lastManualExportToFile=fileName;
-					ext=System.IO.Path.GetExtension(fileName??"").ToLower();
+					ext=System.IO.Path.GetExtension(fileName).ToLower();
 				}
 				
 				StringBuilder output;
@@ -2809,13 +2801,13 @@ namespace sprite_editor
 			
 		
 			// for each selected sprite the color object to edit must be passed to the color selector along with its palette
-			PalettePicker pcic=new PalettePicker(p, c.R, c.G, c.B);
+			PalettePicker picker=new PalettePicker(p, c.R, c.G, c.B);
 			
 			// Color.Empty means the dialog closed with OK but no colour selected, so nothing changes.
-			if (pcic.ShowDialog()==DialogResult.OK && pcic.GetSelectedColor()!=Color.Empty)
+			if (picker.ShowDialog()==DialogResult.OK && picker.GetSelectedColor()!=Color.Empty)
 			{
-				p=pcic.GetPalette();
-				Color selectedColor=pcic.GetSelectedColor();
+				p=picker.GetPalette();
+				Color selectedColor=picker.GetSelectedColor();
 
 				// update colors for the sprites
 				if (pixelColor==PixelColor.Background)
